@@ -1,0 +1,13 @@
+namespace Syvario.API
+{
+    /// <summary>
+    /// Provides the source from which protection keys are derived.
+    /// </summary>
+    public interface IKeySourceProvider
+    {
+        /// <summary>
+        /// Gets the key source.
+        /// </summary>
+        byte[] GetKeySource();
+    }
+}
