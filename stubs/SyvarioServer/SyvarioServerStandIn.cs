@@ -26,6 +26,7 @@ namespace SyvarioServer
         public const int MAJOR_API_VERSION = 1;
         public const int MINOR_API_VERSION = 4;
 
+        public const string COMPATIBILITY_PATH = "compatibility/";
         public const string CLIENT_SERVICE_PATH = "ws/client";
         public const string TRANSFER_SERVICE_PATH = "ws/transfer";
 
@@ -94,10 +95,10 @@ namespace SyvarioServer
             var path = request.Url.AbsolutePath.Trim('/');
             Console.WriteLine($"{request.HttpMethod} {request.Url}");
 
-            if (request.HttpMethod == "GET" && path.StartsWith("compatibility/"))
+            if (request.HttpMethod == "GET" && path.StartsWith(COMPATIBILITY_PATH))
             {
                 context.Response.ContentType = "application/json";
-                Write(context.Response, $"{{\"compatible\":[{(IsCompatible(path.Substring(14)) ? "true" : "false")}]}}");
+                Write(context.Response, $"{{\"compatible\":[{(IsCompatible(path.Substring(COMPATIBILITY_PATH.Length)) ? "true" : "false")}]}}");
             }
             else if (request.HttpMethod == "POST" && path == CLIENT_SERVICE_PATH)
             {
