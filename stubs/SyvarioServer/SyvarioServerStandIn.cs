@@ -168,14 +168,15 @@ namespace SyvarioServer
             }
             Console.WriteLine($"  {body.Name.LocalName}: {string.Concat(body.Nodes())}");
 
-            var reply = Message.CreateMessage(MessageVersion.Soap12WSAddressing10, "*", new XElement(body.Name.Namespace + (body.Name.LocalName + "Response")).CreateReader());
+            var encoder = new TextMessageEncodingBindingElement(MessageVersion.Soap12WSAddressing10, Encoding.UTF8).CreateMessageEncoderFactory().Encoder;
+            var reply = Message.CreateMessage(encoder.MessageVersion, "*", new XElement(body.Name.Namespace + (body.Name.LocalName + "Response")).CreateReader());
             var messageId = envelope.Descendants(XName.Get("MessageID", "http://www.w3.org/2005/08/addressing")).FirstOrDefault();
             if (messageId != null)
             {
                 reply.Headers.RelatesTo = new UniqueId(messageId.Value);
             }
             var soap = new MemoryStream();
-            new TextMessageEncodingBindingElement(MessageVersion.Soap12WSAddressing10, Encoding.UTF8).CreateMessageEncoderFactory().Encoder.WriteMessage(reply, soap);
+            encoder.WriteMessage(reply, soap);
 
             // The reply is MTOM too: one root part holding the SOAP 1.2 envelope as application/xop+xml.
             const string boundary = "stand-in-boundary";
