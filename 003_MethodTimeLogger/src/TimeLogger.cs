@@ -10,6 +10,7 @@ namespace MethodTimeLogger
         private static readonly Stopwatch stopwatch;
         private  static readonly Dictionary<string, Times> methodNameTimesMapping;
         private static bool _resultWasAlreadyShown;
+        private static readonly object syncRoot;
 
         /// <summary>
         /// static constructor for this class
@@ -19,6 +20,7 @@ namespace MethodTimeLogger
             stopwatch = new Stopwatch();
             methodNameTimesMapping = new Dictionary<string, Times>();
             _resultWasAlreadyShown = false;
+            syncRoot = new object();
 
             // All times are milliseconds since this class was first used, so only the differences
             // carry meaning.
@@ -29,15 +31,18 @@ namespace MethodTimeLogger
         {
             try
             {
-                if (_resultWasAlreadyShown) return;
+                lock (syncRoot)
+                {
+                    if (_resultWasAlreadyShown) return;
 
-                if (string.IsNullOrEmpty(name)) name = ReflectCallingMethodName();
+                    if (string.IsNullOrEmpty(name)) name = ReflectCallingMethodName();
 
-                // A second register call under the same key is ignored and keeps the first start
-                // time.
-                if (methodNameTimesMapping.ContainsKey(name)) return;
+                    // A second register call under the same key is ignored and keeps the first start
+                    // time.
+                    if (methodNameTimesMapping.ContainsKey(name)) return;
 
-                methodNameTimesMapping.Add(name, new Times() { StartTime = stopwatch.ElapsedMilliseconds });
+                    methodNameTimesMapping.Add(name, new Times() { StartTime = stopwatch.ElapsedMilliseconds });
+                }
             }
             catch { }
         }
@@ -46,15 +51,18 @@ namespace MethodTimeLogger
         {
             try
             {
-                if (string.IsNullOrEmpty(name)) name = ReflectCallingMethodName();
+                lock (syncRoot)
+                {
+                    if (string.IsNullOrEmpty(name)) name = ReflectCallingMethodName();
 
-                if (!methodNameTimesMapping.ContainsKey(name)) return;
+                    if (!methodNameTimesMapping.ContainsKey(name)) return;
 
-                // Times is a struct, so the indexer returns a copy; the changed copy has to be
-                // written back on the next lines or the stop time is lost.
-                Times times = methodNameTimesMapping[name];
-                times.StopTime = stopwatch.ElapsedMilliseconds;
-                methodNameTimesMapping[name] = times;
+                    // Times is a struct, so the indexer returns a copy; the changed copy has to be
+                    // written back on the next lines or the stop time is lost.
+                    Times times = methodNameTimesMapping[name];
+                    times.StopTime = stopwatch.ElapsedMilliseconds;
+                    methodNameTimesMapping[name] = times;
+                }
             }
             catch { }
         }
@@ -89,26 +97,29 @@ namespace MethodTimeLogger
 
             try
             {
-                sb.AppendLine();
-                sb.AppendLine(dash);
-                sb.AppendLine("----------------------------------- METHOD TIME LOGGER RESULTS -----------------------------------");
-                sb.AppendLine();
-
-                foreach (KeyValuePair<string, Times> pair in methodNameTimesMapping)
+                lock (syncRoot)
                 {
-                    string methodName = pair.Key;
-                    Times times = pair.Value;
-                    sb.AppendLine(times.StopTime.HasValue ? FormatString(methodName, $"{times.StopTime - times.StartTime} ms") : FormatString(methodName, "not stopped"));
+                    sb.AppendLine();
+                    sb.AppendLine(dash);
+                    sb.AppendLine("----------------------------------- METHOD TIME LOGGER RESULTS -----------------------------------");
+                    sb.AppendLine();
+
+                    foreach (KeyValuePair<string, Times> pair in methodNameTimesMapping)
+                    {
+                        string methodName = pair.Key;
+                        Times times = pair.Value;
+                        sb.AppendLine(times.StopTime.HasValue ? FormatString(methodName, $"{times.StopTime - times.StartTime} ms") : FormatString(methodName, "not stopped"));
+                    }
+
+                    sb.AppendLine();
+                    sb.AppendLine(dash);
+                    sb.Append(dash);
+
+                    // Clearing the entries and setting the flag make the table one-time: later
+                    // register calls return early, so nothing is recorded again.
+                    methodNameTimesMapping.Clear();
+                    _resultWasAlreadyShown = true;
                 }
-
-                sb.AppendLine();
-                sb.AppendLine(dash);
-                sb.Append(dash);
-
-                // Clearing the entries and setting the flag make the table one-time: later
-                // register calls return early, so nothing is recorded again.
-                methodNameTimesMapping.Clear();
-                _resultWasAlreadyShown = true;
             }
             catch { }
 
