@@ -58,14 +58,13 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void GetRequestWrapsAFailingStatusAsCode140()
+        public void GetRequestReportsAFailingStatusAsCode130()
         {
             var client = new DefaultSyvarioHttpClient(fixture.Connection);
 
             var e = Assert.Throws<SyvarioServerException>(() => client.GetRequest<Dictionary<string, bool[]>>("missing"));
 
-            Assert.Equal(140, e.Code);
-            Assert.Equal(130, Assert.IsType<SyvarioServerException>(e.InnerException).Code);
+            Assert.Equal(130, e.Code);
         }
 
         [Fact]

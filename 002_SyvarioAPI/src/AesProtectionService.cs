@@ -252,10 +252,12 @@ namespace Syvario.API
 
         private byte[] GenerateRandomBytes(int length)
         {
-            RandomNumberGenerator randomnessProvider = RandomNumberGenerator.Create();
-            byte[] salt = new byte[length];
-            randomnessProvider.GetBytes(salt);
-            return salt;
+            using (RandomNumberGenerator randomnessProvider = RandomNumberGenerator.Create())
+            {
+                byte[] salt = new byte[length];
+                randomnessProvider.GetBytes(salt);
+                return salt;
+            }
         }
 
         private byte[] DeriveKey(byte[] keySource, byte[] salt)
@@ -269,8 +271,10 @@ namespace Syvario.API
 
             // PBKDF2 with 64000 iterations; changing the iteration count or key size makes
             // existing data unreadable.
-            Rfc2898DeriveBytes kdf = new Rfc2898DeriveBytes(keySource, salt, KDF_ITERATIONS);
-            return kdf.GetBytes(KEY_SIZE);
+            using (Rfc2898DeriveBytes kdf = new Rfc2898DeriveBytes(keySource, salt, KDF_ITERATIONS))
+            {
+                return kdf.GetBytes(KEY_SIZE);
+            }
         }
     }
 }

@@ -37,9 +37,13 @@ namespace Syvario.API
         {
             try
             {
-                // Any failure, including the HTTP status error thrown below, is wrapped here as
-                // code 140, so callers never see code 130 from this method.
+                // The HTTP status error thrown below keeps its code 130; any other failure is
+                // wrapped here as code 140.
                 return jsonSerializer.Deserialize<TResult>(GetRequest(request));
+            }
+            catch (SyvarioServerException)
+            {
+                throw;
             }
             catch (System.Exception e)
             {

@@ -56,10 +56,12 @@ namespace Syvario.API
 
         private byte[] CreateEntropy(int length)
         {
-            RandomNumberGenerator randomnessProvider = RandomNumberGenerator.Create();
-            byte[] entropy = new byte[length];
-            randomnessProvider.GetBytes(entropy);
-            return entropy;
+            using (RandomNumberGenerator randomnessProvider = RandomNumberGenerator.Create())
+            {
+                byte[] entropy = new byte[length];
+                randomnessProvider.GetBytes(entropy);
+                return entropy;
+            }
         }
     }
 }
