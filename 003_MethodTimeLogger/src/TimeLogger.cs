@@ -31,11 +31,11 @@ namespace MethodTimeLogger
         {
             try
             {
+                if (string.IsNullOrEmpty(name)) name = ReflectCallingMethodName();
+
                 lock (syncRoot)
                 {
                     if (_resultWasAlreadyShown) return;
-
-                    if (string.IsNullOrEmpty(name)) name = ReflectCallingMethodName();
 
                     // A second register call under the same key is ignored and keeps the first start
                     // time.
@@ -51,10 +51,10 @@ namespace MethodTimeLogger
         {
             try
             {
+                if (string.IsNullOrEmpty(name)) name = ReflectCallingMethodName();
+
                 lock (syncRoot)
                 {
-                    if (string.IsNullOrEmpty(name)) name = ReflectCallingMethodName();
-
                     if (!methodNameTimesMapping.ContainsKey(name)) return;
 
                     // Times is a struct, so the indexer returns a copy; the changed copy has to be
