@@ -149,11 +149,10 @@ namespace Syvario.API
             byte[] key = DeriveKey(keySourceProvider.GetKeySource(), salt);
 
             // decrypt data
-            ICryptoTransform decryptor = null;
             byte[] decrypted;
             using (var aesAlgorithm = InitAes())
             {
-                decryptor = aesAlgorithm.CreateDecryptor(key, iv);
+                var decryptor = aesAlgorithm.CreateDecryptor(key, iv);
 
                 using (MemoryStream decryptedDataStream = new MemoryStream())
                 {
@@ -196,8 +195,8 @@ namespace Syvario.API
             // = 128 bits).
             aesAlgorithm.KeySize = 256;
             aesAlgorithm.BlockSize = 128;
-            aesAlgorithm.Mode = CipherMode.CBC;
-            aesAlgorithm.Padding = PaddingMode.PKCS7;
+            aesAlgorithm.Mode = CIPHER_MODE;
+            aesAlgorithm.Padding = PADDING_MODE;
             return aesAlgorithm;
         }
 
