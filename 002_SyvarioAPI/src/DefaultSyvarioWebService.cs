@@ -46,7 +46,7 @@ namespace Syvario.API
         {
             // A scope is opened per call so that any outgoing headers apply only to this
             // operation.
-            using (new OperationContextScope((IContextChannel)webServiceClient.InnerChannel))
+            using (new OperationContextScope(webServiceClient.InnerChannel))
             {
                 return webServiceClient.performOperation(operation);
             }
