@@ -126,11 +126,11 @@ namespace MethodTimeLogger
             return sb.ToString();
         }
 
-        private static string FormatString(string arg1, string arg2)
+        private static string FormatString(string methodName, string time)
         {
             // Pads the name to 85 characters on the left and right-aligns the time in 10, so the
             // rows form columns.
-            return $"{arg1,-85} - {arg2,10}";
+            return $"{methodName,-85} - {time,10}";
         }
 
         private static int GetThreadId()
