@@ -10,7 +10,7 @@ using LoggingSettings = Syvario.API.LoggingSettings;
 namespace Backend.Tests
 {
     /// <summary>
-    /// Job 6: log entries and logging settings for the REST API, and server errors.
+    /// Log entries and logging settings for the REST API, and server errors.
     /// </summary>
     public class LoggingTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 namespace Backend.Tests
 {
     /// <summary>
-    /// Job 3: AES keyed by the machine GUID, read from a copy of the registry stand-in in stubs/.
+    /// AES keyed by the machine GUID, read from a copy of the registry stand-in in stubs/.
     /// All registry use of the tests is in this class, so its tests never run at the same time.
     /// </summary>
     public class AesProtectionTests
@@ -88,7 +88,7 @@ namespace Backend.Tests
     }
 
     /// <summary>
-    /// Job 4: DPAPI in both scopes.
+    /// DPAPI in both scopes.
     /// </summary>
     public class DpApiProtectionTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 namespace Backend.Tests
 {
     /// <summary>
-    /// Job 1: CreateSendToContextEntry.exe run under mono as the README starts it.
+    /// CreateSendToContextEntry.exe run under mono as the README starts it.
     /// </summary>
     public class SendToEntryTests
     {

@@ -36,7 +36,7 @@ namespace Backend.Tests
     }
 
     /// <summary>
-    /// Jobs 7 to 9: the clients created from a SyvarioConnection, against the server stand-in.
+    /// The clients created from a SyvarioConnection, against the server stand-in.
     /// </summary>
     public class ServerClientTests : IClassFixture<ServerFixture>
     {

@@ -10,7 +10,7 @@ using CheckVerificationResultDto = Syvario.Generated.WebService.CheckVerificatio
 namespace Backend.Tests
 {
     /// <summary>
-    /// Job 5: the public result types read from the web service's DTOs, and the enum mappings.
+    /// The public result types read from the web service's DTOs, and the enum mappings.
     /// </summary>
     public class ServerResultTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 namespace Backend.Tests
 {
     /// <summary>
-    /// Job 2. TimeLogger is static and prints its table once, so this is its only test.
+    /// TimeLogger is static and prints its table once, so this is its only test.
     /// </summary>
     public class TimeLoggerTests
     {
